@@ -25,9 +25,7 @@ public class Button_Click_Listener : MonoBehaviour {
 	}
 
 	public void Update () {
-		// GetKey is true on every frame the key is held, so a long press repeats the action and
-		// the ad call each frame.
-		if(Input.GetKey(KeyCode.Escape) && Application.loadedLevel ==1){
+		if(Input.GetKeyUp(KeyCode.Escape) && Application.loadedLevel ==1){
 			buttonAction2();
 			ShowAdd();
 			print ("dfdf");
@@ -78,6 +76,7 @@ public class Button_Click_Listener : MonoBehaviour {
 	
 		else if(btn_type == "resume")
 		{Time.timeScale=1;
+			ispause = false;
 			Debug.Log("I am resume button");
 			onpause_guiwindow.SetActiveRecursively(false);
 		}
@@ -174,6 +173,7 @@ public class Button_Click_Listener : MonoBehaviour {
 		else if(btn_type == "resume")
 		{Time.timeScale=1;
 			forHeyzAds=false;
+			ispause = false;
 			Debug.Log("I am resume button");
 			onpause_guiwindow.SetActiveRecursively(false);
 		}
@@ -204,6 +204,11 @@ public class Button_Click_Listener : MonoBehaviour {
 			}
 		}
 
+	}
+
+	public void PlayAnimation()
+	{
+		animation.Play();
 	}
 
 	public void ShowAdd()

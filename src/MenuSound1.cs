@@ -49,7 +49,7 @@ public class MenuSound1 : MonoBehaviour
 		}
 		else
 		{
-			print("sound on ");
+			print("sound off ");
 			menuSound.texture = Sound_tex_off[0];
 		}
     
@@ -138,7 +138,7 @@ public class MenuSound1 : MonoBehaviour
 		{  if(is_Sound_On==is_touch_mob )
 			{  is_Sound_On=false;
 				GameObject.Find("Music").SendMessage("StopMusic");  
-				menuSound.texture = Sound_tex_on[1];
+				menuSound.texture = Sound_tex_off[1];
 				audio.PlayOneShot(click);
 				PlayerPrefs.SetInt("sound",0);
 
@@ -146,7 +146,7 @@ public class MenuSound1 : MonoBehaviour
 			else
 			{   is_Sound_On=true;
 		              
-				menuSound.texture = Sound_tex_off[1];
+				menuSound.texture = Sound_tex_on[1];
 				PlayerPrefs.SetInt("sound",1);     
 				GameObject.Find("Music").SendMessage("PlayMusic");   
                

@@ -49,9 +49,9 @@ public class otherBalls : MonoBehaviour
 
 	public virtual void OnCollisionEnter (Collision other)
 	{
-		// This is the larger velocity component, not the speed. For example, velocity (3, 0, 5)
-		// gives 5 and a volume of 0.05.
-		var velMag = Mathf.Max (rigidbody.velocity.x, rigidbody.velocity.z);
+		// The click's volume follows the ball's speed. For example, velocity (3, 0, 4) gives 5 and
+		// a volume of 0.05.
+		var velMag = rigidbody.velocity.magnitude;
 		
 		
 		if (other.gameObject.tag == "ball_solid" || other.gameObject.tag == "ball_strip") {
@@ -230,7 +230,7 @@ public class otherBalls : MonoBehaviour
 							} else if (collider.tag == "ball_strip") {
 								counter2++;
 								whiteball.is_firstplayer = false;
-								Debug.Log ("player 2 counter = " + counter1);
+								Debug.Log ("player 2 counter = " + counter2);
 								Debug.Log ("player 1 Foul");
 								if (!whiteball.isgoodshootsound && !whiteball.isfoulsound) {
 									
