@@ -7,7 +7,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Runs the start's commands on a scene of example/'s scene list and reads what it prints.</summary>
-public abstract class Play
+public abstract class Play : IDisposable
 {
 	readonly StringWriter output = new StringWriter();
 
@@ -16,6 +16,8 @@ public abstract class Play
 		PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid());
 		Console.SetOut(output);
 	}
+
+	public void Dispose () { File.Delete(PlayerPrefs.path); }
 
 	protected string Start (string scene, params string[] lines)
 	{
