@@ -97,6 +97,7 @@ public static class Scenes
 	static void Game ()
 	{
 		GameObject cam = new GameObject("Main Camera");
+		cam.transform.rotation = Quaternion.Euler(20, 0, 0);
 		GameObject white = new GameObject("white");
 		white.transform.position = new Vector3(0, 0, -60);
 		white.AddComponent<Rigidbody>();

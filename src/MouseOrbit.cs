@@ -41,10 +41,11 @@ public class MouseOrbit : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Awake runs before Start, so the first placement uses x and y still at 0 before Start reads
-	/// the transform angles.
+	/// Awake runs before Start, so the first placement reads the scene's angles itself.
 	/// </summary>
 	public void Awake () {
+		x = transform.eulerAngles.y;
+		y = transform.eulerAngles.x;
 		BallPositoin(); 
 	}
 

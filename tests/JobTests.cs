@@ -83,7 +83,7 @@ public class JobTests : Play
 		whiteball.is_firstplayer = false;
 		string heard = Start("game", "wait 0.1");
 		Assert.True(Part<MouseOrbit>("Main Camera").enabled);
-		Assert.Equal("(0, 0, -160)", Named("Main Camera").transform.position.ToString());
+		Assert.Equal("(0, 34.2, -153.97)", Named("Main Camera").transform.position.ToString());
 		Assert.Contains("[sound] GameMusic: game music", heard);
 		Assert.Equal(0, otherBalls.counter1);
 		Assert.True(whiteball.is_firstplayer);
@@ -98,7 +98,7 @@ public class JobTests : Play
 		Assert.Equal(50, cam.eulerAngles.y, 1);
 		Assert.Equal(100, (cam.position + Named("white").transform.position * -1).magnitude, 1);
 		Run("platform Android", "drag touchpad 0 -1");
-		Assert.Equal(2.4, cam.eulerAngles.x, 1);
+		Assert.Equal(22.4, cam.eulerAngles.x, 1);
 	}
 
 	[Fact]
@@ -139,7 +139,7 @@ public class JobTests : Play
 		Assert.Equal(150, cam.position.y, 1);
 		Run("click camtop");
 		Assert.True(Part<MouseOrbit>("Main Camera").enabled);
-		Assert.Equal("(0, 0, -160)", cam.position.ToString());
+		Assert.Equal("(0, 34.2, -153.97)", cam.position.ToString());
 	}
 
 	[Fact]
