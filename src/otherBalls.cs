@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Boo.Lang.Runtime;
-using System.Linq;
 
 [System.Serializable]
 public class otherBalls : MonoBehaviour
