@@ -239,12 +239,7 @@ public class Button_Click_Listener : MonoBehaviour {
 	/// True only on Android or iPhone players; the editor and desktop builds count as not mobile.
 	/// </summary>
 	public bool IsMobile () {
-		bool boolean_result = Application.platform== RuntimePlatform.Android;
-		if(!boolean_result)
-		{
-			boolean_result=Application.platform== RuntimePlatform.IPhonePlayer;
-		}
-		return boolean_result;
+		return Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer;
 	} 
 
 	public void Main () {

@@ -130,12 +130,10 @@ public class MenuSound1 : MonoBehaviour
 
 	public void OnMouseUp ()
 	{ 
-		bool is_touch_mob=true;
- 
 		// Touch devices toggle in Update, so mouse release is ignored there to avoid flipping
 		// twice.
 		if(!IsMobile())
-		{  if(is_Sound_On==is_touch_mob )
+		{  if(is_Sound_On)
 			{  is_Sound_On=false;
 				GameObject.Find("Music").SendMessage("StopMusic");  
 				menuSound.texture = Sound_tex_off[1];
@@ -155,12 +153,7 @@ public class MenuSound1 : MonoBehaviour
 	}
 
 	public bool IsMobile () {
-		bool boolean_result = Application.platform == RuntimePlatform.Android;
-		if(!boolean_result)
-		{
-			boolean_result=Application.platform == RuntimePlatform.IPhonePlayer;
-		}
-		return boolean_result;
+		return Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer;
 	} 
 
 	public void Main () {

@@ -113,12 +113,7 @@ public class MouseOrbit : MonoBehaviour
     
     
 	public bool IsMobile () {
-		bool boolean_result = Application.platform == RuntimePlatform.Android;
-		if(!boolean_result)
-		{
-			boolean_result=Application.platform == RuntimePlatform.IPhonePlayer;
-		}
-		return boolean_result;
+		return Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer;
 	}
  
 	public void BallPositoin ()
