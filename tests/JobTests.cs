@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One short test for each job in JOBS.md, run as a player runs it.</summary>
+/// <summary>One short test for each thing the game offers, run as a player runs it.</summary>
 public class JobTests : Play
 {
 	[Fact]
